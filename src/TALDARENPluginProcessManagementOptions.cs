@@ -66,7 +66,7 @@ public class TALDARENPluginProcessManagementOptions
     /// This property has no storage of its own; reading or writing it goes to
     /// WorkSectionMaterialParameterExtraProperties.
     /// </summary>
-    [Obsolete("已废弃，请使用WorkSectionMaterialDetectionExtraProperties")]
+    [Obsolete("已废弃，请使用WorkSectionMaterialParameterExtraProperties")]
     public List<ExtraProperty> WorkSectionMaterialDetectionExtraProperties
     {
         // The getter returns that same list instance, so adding to one shows up in the other.

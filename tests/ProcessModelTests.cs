@@ -145,7 +145,9 @@ public class ProcessModelTests
             (AbilityType.ObtainBarcodeType, 7),
             (AbilityType.Outbound_ObtainBarcodeType, 9),
             (AbilityType.ProductStateDetection, AbilityStatus.Disable.Value),
-            (AbilityType.GenerateCode, AbilityStatus.Enable.Value)));
+            (AbilityType.GenerateCode, AbilityStatus.Enable.Value),
+            (AbilityType.MaterialDetection, AbilityStatus.Disable.Value),
+            (AbilityType.MaterialDeduction, AbilityStatus.Enable.Value)));
 
         Assert.Equal(7, model.ObtainBarcodeType);
         Assert.Equal(7, model.Inbound_ObtainBarcodeType);
@@ -157,5 +159,7 @@ public class ProcessModelTests
         Assert.Equal(AbilityStatus.Disable.Value, model.MissingProcessDetectionOfInspection);
         Assert.Equal(QualifiedJudgmentType.PLC.Value, model.QualifiedJudgmentType);
         Assert.Equal(MaterialProcessVerificationType.OnProductInbound.Value, model.MaterielStateDetection);
+        Assert.Equal(AbilityStatus.Disable.Value, model.MaterialDetection);
+        Assert.Equal(AbilityStatus.Enable.Value, model.MaterialDeduction);
     }
 }

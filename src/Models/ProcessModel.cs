@@ -171,7 +171,7 @@ namespace TALDAREN.Plugin.ProcessManagement.Abstractions.Models
         /// <summary>
         /// 物料扣料
         /// </summary>
-        public int MaterialDeduction => WorkStation?.FlowAbilitys?.FirstOrDefault(x => x.Name == AbilityType.MaterialDetection.Name)?.Value ?? AbilityStatus.Enable.Value;
+        public int MaterialDeduction => WorkStation?.FlowAbilitys?.FirstOrDefault(x => x.Name == AbilityType.MaterialDeduction.Name)?.Value ?? AbilityStatus.Enable.Value;
 
         /// <summary>
         /// 条码生成

@@ -51,6 +51,8 @@ public sealed class AbilityType : SmartEnum<AbilityType>
 
     public static readonly AbilityType ParameterTransfer = new(nameof(ParameterTransfer), 21);
 
+    public static readonly AbilityType MaterialDeduction = new(nameof(MaterialDeduction), 22);
+
     private AbilityType(string name, int value) : base(name, value)
     {
     }
