@@ -31,7 +31,7 @@ public interface IWorkSectionManager
         CancellationToken cancellationToken = default)
     {
         // The default returns an empty page rather than null.
-        return Task.FromResult(new PagedResult<WorkSectionModel>() { });
+        return Task.FromResult(new PagedResult<WorkSectionModel>());
     }
 
     /// <summary>

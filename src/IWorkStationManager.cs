@@ -31,7 +31,7 @@ public interface IWorkStationManager
         CancellationToken cancellationToken = default)
     {
         // The default gives an empty page, never null.
-        return Task.FromResult(new PagedResult<WorkStationModel>() { });
+        return Task.FromResult(new PagedResult<WorkStationModel>());
     }
 
     /// <summary>
